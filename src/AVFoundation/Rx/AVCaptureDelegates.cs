@@ -2,7 +2,6 @@ using System;
 using Foundation;
 using AVFoundation;
 using CoreMedia;
-using CoreVideo;
 using ReactiveUI.Events;
 
 namespace AVFoundation.Rx
