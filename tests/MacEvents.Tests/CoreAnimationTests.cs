@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using CoreAnimation;
 using CoreAnimation.Rx;
 using Xunit;
@@ -28,6 +29,8 @@ namespace MacEvents.Tests
 
             Assert.Same(startArgs, Assert.Single(started));
             Assert.Same(stopArgs, Assert.Single(stopped));
+            foreach (var name in new[] { "AnimationStarted", "AnimationStopped" })
+                Assert.Null(typeof(CAAnimation).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(animation));
         }
 
         [Fact]

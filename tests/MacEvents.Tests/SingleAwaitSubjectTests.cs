@@ -30,7 +30,7 @@ namespace MacEvents.Tests
             Assert.False(next.IsCompleted);
             subject.OnNext(2);
             subject.OnNext(3);
-            Assert.Equal(2, await next);
+            Assert.Equal(2, await next.WaitAsync(TimeSpan.FromSeconds(5)));
         }
 
         static async Task<int> Next(SingleAwaitSubject<int> subject)
